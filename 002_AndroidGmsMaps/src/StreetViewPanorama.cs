@@ -112,6 +112,9 @@ namespace Android.Gms.Maps
 
 			/// <summary>Constructs a new instance of the StreetViewPanoramaCameraChangeEventArgs class.</summary>
 			public StreetViewPanoramaCameraChangeEventArgs(StreetViewPanoramaCamera cam) { camera = cam; }
+
+			///<summary>The new camera of the panorama</summary>
+			public StreetViewPanoramaCamera Camera { get { return camera; } }
 		}
 
 		/// <summary>
@@ -209,6 +212,9 @@ namespace Android.Gms.Maps
 
 			/// <summary>Constructs a new instance of the StreetViewPanoramaClickEventArgs class.</summary>
 			public StreetViewPanoramaClickEventArgs(StreetViewPanoramaOrientation o) { orientation = o; }
+
+			///<summary>The orientation of the point that was touched</summary>
+			public StreetViewPanoramaOrientation Orientation { get { return orientation; } }
 		}
 
 		/// <summary>
@@ -253,6 +259,9 @@ namespace Android.Gms.Maps
 
 			/// <summary>Constructs a new instance of the StreetViewPanoramaLongClickEventArgs class.</summary>
 			public StreetViewPanoramaLongClickEventArgs(StreetViewPanoramaOrientation o) { orientation = o; }
+
+			///<summary>The orientation of the point that was touched</summary>
+			public StreetViewPanoramaOrientation Orientation { get { return orientation; } }
 		}
 
 		/// <summary>
