@@ -14,9 +14,9 @@ using Android.OS;
 
 namespace Android.Gms.Maps
 {
-    //
-    // Summary:
-    //     Shows a Street View panorama in a Fragment.
+    /// <summary>
+    /// Shows a Street View panorama in a Fragment.
+    /// </summary>
     [Register("com/google/android/gms/maps/StreetViewPanoramaFragment", DoNotGenerateAcw = true)]
     public class StreetViewPanoramaFragment : Android.App.Fragment
     {
@@ -65,15 +65,15 @@ namespace Android.Gms.Maps
         }
 
         /// <summary>
-        /// Wraps an existing Java object handle u under ownership rule v. The runtime uses it when
+        /// Wraps an existing Java object handle under the given ownership rule. The runtime uses it when
         /// it creates a managed peer for a Java instance, for example through GetObject.
         /// </summary>
-        protected StreetViewPanoramaFragment(IntPtr u, JniHandleOwnership v) : base(u, v)
+        protected StreetViewPanoramaFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
         [Register(".ctor", "()V", "")]
-        public unsafe StreetViewPanoramaFragment() : base(((IntPtr)0), JniHandleOwnership.DoNotTransfer)
+        public unsafe StreetViewPanoramaFragment() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // If a Java object is already bound to this peer, return early so that a second Java
             // instance is not created for it.
@@ -82,10 +82,10 @@ namespace Android.Gms.Maps
 
             // Passing GetType() rather than this class lets a managed subclass get an instance of
             // its own Java type instead of the plain fragment class.
-            Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
+            Java.Interop.JniObjectReference reference = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
             // The handle must be set before FinishCreateInstance runs, because that step works on
             // this peer. TransferLocalRef hands the local reference over to the peer.
-            SetHandle(o.Handle, JniHandleOwnership.TransferLocalRef);
+            SetHandle(reference.Handle, JniHandleOwnership.TransferLocalRef);
             // Completes the two-step creation. It must use the same "()V" signature as
             // StartCreateInstance.
             _members.InstanceMethods.FinishCreateInstance("()V", this, null);
@@ -108,11 +108,11 @@ namespace Android.Gms.Maps
         /// with DoNotTransfer, because the JNI call frame still owns those references. It then
         /// calls the virtual managed method, so a managed override runs.
         /// </summary>
-        private static void n_GetStreetViewPanoramaAsync_Lcom_google_android_gms_maps_OnStreetViewPanoramaReadyCallback_(IntPtr jnienv, IntPtr native__this, IntPtr native__callback)
+        private static void n_GetStreetViewPanoramaAsync_Lcom_google_android_gms_maps_OnStreetViewPanoramaReadyCallback_(IntPtr jnienv, IntPtr native__this, IntPtr native_callback)
         {
             StreetViewPanoramaFragment __this = Java.Lang.Object.GetObject<StreetViewPanoramaFragment>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            IOnStreetViewPanoramaReadyCallback p0 = Java.Lang.Object.GetObject<IOnStreetViewPanoramaReadyCallback>(native__callback, JniHandleOwnership.DoNotTransfer);
-            __this.GetStreetViewPanoramaAsync(p0);
+            IOnStreetViewPanoramaReadyCallback callback = Java.Lang.Object.GetObject<IOnStreetViewPanoramaReadyCallback>(native_callback, JniHandleOwnership.DoNotTransfer);
+            __this.GetStreetViewPanoramaAsync(callback);
         }
 
         /// <summary>
@@ -121,23 +121,23 @@ namespace Android.Gms.Maps
         static Delegate? cb_getStreetViewPanoramaAsync_Lcom_google_android_gms_maps_OnStreetViewPanoramaReadyCallback_;
 
         [Register("getStreetViewPanoramaAsync", "(Lcom/google/android/gms/maps/OnStreetViewPanoramaReadyCallback;)V", "GetGetStreetViewPanoramaAsync_Lcom_google_android_gms_maps_OnStreetViewPanoramaReadyCallback_Handler")]
-        public virtual unsafe void GetStreetViewPanoramaAsync(IOnStreetViewPanoramaReadyCallback u)
+        public virtual unsafe void GetStreetViewPanoramaAsync(IOnStreetViewPanoramaReadyCallback callback)
         {
             try
             {
-                Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[1];
-                // A null callback goes to Java as a null reference. A non-null u must be a
+                Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[1];
+                // A null callback goes to Java as a null reference. A non-null callback must be a
                 // Java.Lang.Object, or the cast throws InvalidCastException before any JNI call.
-                p0[0] = new Java.Interop.JniArgumentValue((u == null) ? IntPtr.Zero : ((Java.Lang.Object)u).Handle);
+                args[0] = new Java.Interop.JniArgumentValue((callback == null) ? IntPtr.Zero : ((Java.Lang.Object)callback).Handle);
                 // Virtual dispatch on the Java side, so an override of getStreetViewPanoramaAsync
                 // in a Java subclass is the one that runs.
-                _members.InstanceMethods.InvokeVirtualVoidMethod("getStreetViewPanoramaAsync.(Lcom/google/android/gms/maps/OnStreetViewPanoramaReadyCallback;)V", this, p0);
+                _members.InstanceMethods.InvokeVirtualVoidMethod("getStreetViewPanoramaAsync.(Lcom/google/android/gms/maps/OnStreetViewPanoramaReadyCallback;)V", this, args);
             }
             finally
             {
-                // Keeps u reachable until the Java call returns. Only its raw handle was passed,
+                // Keeps the callback reachable until the Java call returns. Only its raw handle was passed,
                 // so collecting it earlier could release the Java object during the call.
-                System.GC.KeepAlive(u);
+                GC.KeepAlive(callback);
             }
         }
 
@@ -151,21 +151,21 @@ namespace Android.Gms.Maps
         }
 
         [Register("newInstance", "(Lcom/google/android/gms/maps/StreetViewPanoramaOptions;)Lcom/google/android/gms/maps/StreetViewPanoramaFragment;", "")]
-        public static unsafe StreetViewPanoramaFragment NewInstance(StreetViewPanoramaOptions u)
+        public static unsafe StreetViewPanoramaFragment NewInstance(StreetViewPanoramaOptions options)
         {
             try
             {
-                Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[1];
-                // Null options become a null Java argument. A non-null u is passed by its handle.
-                p0[0] = new Java.Interop.JniArgumentValue((u == null) ? IntPtr.Zero : ((Java.Lang.Object)u).Handle);
-                var __rm = _members.StaticMethods.InvokeObjectMethod("newInstance.(Lcom/google/android/gms/maps/StreetViewPanoramaOptions;)Lcom/google/android/gms/maps/StreetViewPanoramaFragment;", p0);
+                Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[1];
+                // Null options become a null Java argument. Non-null options are passed by their handle.
+                args[0] = new Java.Interop.JniArgumentValue((options == null) ? IntPtr.Zero : options.Handle);
+                var __rm = _members.StaticMethods.InvokeObjectMethod("newInstance.(Lcom/google/android/gms/maps/StreetViewPanoramaOptions;)Lcom/google/android/gms/maps/StreetViewPanoramaFragment;", args);
                 return Java.Lang.Object.GetObject<StreetViewPanoramaFragment>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             finally
             {
                 // Keeps the options object alive until newInstance returns, because only its
                 // handle crossed into Java.
-                GC.KeepAlive(u);
+                GC.KeepAlive(options);
             }
         }
 
@@ -176,9 +176,9 @@ namespace Android.Gms.Maps
         static readonly Java.Interop.JniPeerMembers _members = new XAPeerMembers("com/google/android/gms/maps/StreetViewPanoramaFragment", typeof(StreetViewPanoramaFragment));
     }
 
-    //
-    // Summary:
-    //     Defines configuration settings for a StreetViewPanorama.
+    /// <summary>
+    /// Defines configuration settings for a StreetViewPanorama.
+    /// </summary>
     [Register("com/google/android/gms/maps/StreetViewPanoramaOptions", DoNotGenerateAcw = true)]
     public sealed class StreetViewPanoramaOptions : Android.Gms.Common.Internal.SafeParcel.AbstractSafeParcelable, IParcelable, IJavaObject, IDisposable, Java.Interop.IJavaPeerable
     {
@@ -214,11 +214,11 @@ namespace Android.Gms.Maps
         }
 
         /// <summary>
-        /// Activation constructor for wrapping an existing Java options handle u under ownership
-        /// rule v. Being internal, it can only be called from this assembly or through the
+        /// Activation constructor for wrapping an existing Java options handle under the given
+        /// ownership rule. Being internal, it can only be called from this assembly or through the
         /// runtime's activation path.
         /// </summary>
-        internal StreetViewPanoramaOptions(IntPtr u, JniHandleOwnership v) : base(u, v)
+        internal StreetViewPanoramaOptions(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
@@ -229,7 +229,7 @@ namespace Android.Gms.Maps
         private static readonly Java.Interop.JniPeerMembers _members = new XAPeerMembers("com/google/android/gms/maps/StreetViewPanoramaOptions", typeof(StreetViewPanoramaOptions));
 
         [Register(".ctor", "()V", "")]
-        public unsafe StreetViewPanoramaOptions() : base(((IntPtr)0), JniHandleOwnership.DoNotTransfer)
+        public unsafe StreetViewPanoramaOptions() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // Same guard as in the fragment: an already bound Java object means no new Java
             // instance is created.
@@ -238,8 +238,8 @@ namespace Android.Gms.Maps
 
             // Creates the Java options object for the runtime type. The ()V constructor leaves
             // every option at whatever default the Java class applies.
-            Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
-            SetHandle(o.Handle, JniHandleOwnership.TransferLocalRef);
+            Java.Interop.JniObjectReference reference = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
+            SetHandle(reference.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance("()V", this, null);
         }
 
@@ -351,196 +351,196 @@ namespace Android.Gms.Maps
         /// setter calls.
         /// </summary>
         [Register("panningGesturesEnabled", "(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? InvokePanningGesturesEnabled(bool u)
+        public unsafe StreetViewPanoramaOptions? InvokePanningGesturesEnabled(bool enabled)
         {
-            Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[1];
-            p0[0] = new Java.Interop.JniArgumentValue(u);
-            return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(_members.InstanceMethods.InvokeAbstractObjectMethod("panningGesturesEnabled.(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0).Handle, JniHandleOwnership.TransferLocalRef);
+            Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[1];
+            args[0] = new Java.Interop.JniArgumentValue(enabled);
+            return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(_members.InstanceMethods.InvokeAbstractObjectMethod("panningGesturesEnabled.(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         [Register("panoramaCamera", "(Lcom/google/android/gms/maps/model/StreetViewPanoramaCamera;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? PanoramaCamera(Android.Gms.Maps.Model.StreetViewPanoramaCamera? u)
+        public unsafe StreetViewPanoramaOptions? PanoramaCamera(Android.Gms.Maps.Model.StreetViewPanoramaCamera? camera)
         {
             try
             {
-                Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[1];
-                // A null camera goes to Java as a null reference. The finally block keeps u alive
+                Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[1];
+                // A null camera goes to Java as a null reference. The finally block keeps the camera alive
                 // until the call ends.
-                p0[0] = new Java.Interop.JniArgumentValue((u == null) ? IntPtr.Zero : ((Java.Lang.Object)u).Handle);
-                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("panoramaCamera.(Lcom/google/android/gms/maps/model/StreetViewPanoramaCamera;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0);
+                args[0] = new Java.Interop.JniArgumentValue((camera == null) ? IntPtr.Zero : camera.Handle);
+                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("panoramaCamera.(Lcom/google/android/gms/maps/model/StreetViewPanoramaCamera;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args);
                 return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             finally
             {
-                GC.KeepAlive(u);
+                GC.KeepAlive(camera);
             }
         }
 
         [Register("panoramaId", "(Ljava/lang/String;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? InvokePanoramaId(string u)
+        public unsafe StreetViewPanoramaOptions? InvokePanoramaId(string panoramaId)
         {
             // The Java string is created before the try block, so the finally block releases
             // exactly the local reference that was made. This keeps repeated calls from filling
             // the local reference table.
-            IntPtr native_u = JNIEnv.NewString(u);
+            IntPtr native_panoramaId = JNIEnv.NewString(panoramaId);
             try
             {
-                Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[1];
-                p0[0] = new Java.Interop.JniArgumentValue(native_u);
-                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("panoramaId.(Ljava/lang/String;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0);
+                Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[1];
+                args[0] = new Java.Interop.JniArgumentValue(native_panoramaId);
+                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("panoramaId.(Ljava/lang/String;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args);
                 return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             finally
             {
-                JNIEnv.DeleteLocalRef(native_u);
+                JNIEnv.DeleteLocalRef(native_panoramaId);
             }
         }
 
         [Register("position", "(Lcom/google/android/gms/maps/model/LatLng;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? InvokePosition(Android.Gms.Maps.Model.LatLng u)
+        public unsafe StreetViewPanoramaOptions? InvokePosition(Android.Gms.Maps.Model.LatLng position)
         {
             try
             {
-                Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[1];
-                // The position u is passed by handle. A null u becomes a null Java argument
+                Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[1];
+                // The position is passed by handle. A null position becomes a null Java argument
                 // instead of throwing here.
-                p0[0] = new Java.Interop.JniArgumentValue((u == null) ? IntPtr.Zero : ((Java.Lang.Object)u).Handle);
-                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("position.(Lcom/google/android/gms/maps/model/LatLng;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0);
+                args[0] = new Java.Interop.JniArgumentValue((position == null) ? IntPtr.Zero : position.Handle);
+                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("position.(Lcom/google/android/gms/maps/model/LatLng;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args);
                 return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             finally
             {
-                GC.KeepAlive(u);
+                GC.KeepAlive(position);
             }
         }
 
         /// <summary>
-        /// Passing a null literal for v is ambiguous between this overload and the Integer
+        /// Passing a null literal for source is ambiguous between this overload and the Integer
         /// overload, so a call like InvokePosition(p, null) fails to compile unless null is cast to
         /// one of the two types.
         /// </summary>
         [Register("position", "(Lcom/google/android/gms/maps/model/LatLng;Lcom/google/android/gms/maps/model/StreetViewSource;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? InvokePosition(Android.Gms.Maps.Model.LatLng u, Android.Gms.Maps.Model.StreetViewSource? v)
+        public unsafe StreetViewPanoramaOptions? InvokePosition(Android.Gms.Maps.Model.LatLng position, Android.Gms.Maps.Model.StreetViewSource? source)
         {
             try
             {
-                Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[2];
-                p0[0] = new Java.Interop.JniArgumentValue((u == null) ? IntPtr.Zero : ((Java.Lang.Object)u).Handle);
-                p0[1] = new Java.Interop.JniArgumentValue((v == null) ? IntPtr.Zero : ((Java.Lang.Object)v).Handle);
-                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("position.(Lcom/google/android/gms/maps/model/LatLng;Lcom/google/android/gms/maps/model/StreetViewSource;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0);
+                Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[2];
+                args[0] = new Java.Interop.JniArgumentValue((position == null) ? IntPtr.Zero : position.Handle);
+                args[1] = new Java.Interop.JniArgumentValue((source == null) ? IntPtr.Zero : source.Handle);
+                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("position.(Lcom/google/android/gms/maps/model/LatLng;Lcom/google/android/gms/maps/model/StreetViewSource;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args);
                 return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             finally
             {
-                GC.KeepAlive(u);
-                GC.KeepAlive(v);
+                GC.KeepAlive(position);
+                GC.KeepAlive(source);
             }
         }
 
         /// <summary>
-        /// The radius is a boxed Java Integer, for example new Java.Lang.Integer(50). A null v
+        /// The radius is a boxed Java Integer, for example new Java.Lang.Integer(50). A null radius
         /// sends a null reference.
         /// </summary>
         [Register("position", "(Lcom/google/android/gms/maps/model/LatLng;Ljava/lang/Integer;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? InvokePosition(Android.Gms.Maps.Model.LatLng u, Java.Lang.Integer? v)
+        public unsafe StreetViewPanoramaOptions? InvokePosition(Android.Gms.Maps.Model.LatLng position, Java.Lang.Integer? radius)
         {
             try
             {
-                Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[2];
-                p0[0] = new Java.Interop.JniArgumentValue((u == null) ? IntPtr.Zero : ((Java.Lang.Object)u).Handle);
-                p0[1] = new Java.Interop.JniArgumentValue((v == null) ? IntPtr.Zero : ((Java.Lang.Object)v).Handle);
-                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("position.(Lcom/google/android/gms/maps/model/LatLng;Ljava/lang/Integer;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0);
+                Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[2];
+                args[0] = new Java.Interop.JniArgumentValue((position == null) ? IntPtr.Zero : position.Handle);
+                args[1] = new Java.Interop.JniArgumentValue((radius == null) ? IntPtr.Zero : radius.Handle);
+                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("position.(Lcom/google/android/gms/maps/model/LatLng;Ljava/lang/Integer;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args);
                 return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             finally
             {
-                GC.KeepAlive(u);
-                GC.KeepAlive(v);
+                GC.KeepAlive(position);
+                GC.KeepAlive(radius);
             }
         }
 
         [Register("position", "(Lcom/google/android/gms/maps/model/LatLng;Ljava/lang/Integer;Lcom/google/android/gms/maps/model/StreetViewSource;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? InvokePosition(Android.Gms.Maps.Model.LatLng u, Java.Lang.Integer? v, Android.Gms.Maps.Model.StreetViewSource? x)
+        public unsafe StreetViewPanoramaOptions? InvokePosition(Android.Gms.Maps.Model.LatLng position, Java.Lang.Integer? radius, Android.Gms.Maps.Model.StreetViewSource? source)
         {
             try
             {
                 // Three slots are filled in signature order: position, radius, source. Swapping
                 // any of them would pass objects of the wrong Java type for the declared
                 // signature.
-                Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[3];
-                p0[0] = new Java.Interop.JniArgumentValue((u == null) ? IntPtr.Zero : ((Java.Lang.Object)u).Handle);
-                p0[1] = new Java.Interop.JniArgumentValue((v == null) ? IntPtr.Zero : ((Java.Lang.Object)v).Handle);
-                p0[2] = new Java.Interop.JniArgumentValue((x == null) ? IntPtr.Zero : ((Java.Lang.Object)x).Handle);
-                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("position.(Lcom/google/android/gms/maps/model/LatLng;Ljava/lang/Integer;Lcom/google/android/gms/maps/model/StreetViewSource;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0);
+                Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[3];
+                args[0] = new Java.Interop.JniArgumentValue((position == null) ? IntPtr.Zero : position.Handle);
+                args[1] = new Java.Interop.JniArgumentValue((radius == null) ? IntPtr.Zero : radius.Handle);
+                args[2] = new Java.Interop.JniArgumentValue((source == null) ? IntPtr.Zero : source.Handle);
+                var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod("position.(Lcom/google/android/gms/maps/model/LatLng;Ljava/lang/Integer;Lcom/google/android/gms/maps/model/StreetViewSource;)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args);
                 return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             finally
             {
                 // All three arguments stay reachable until the Java call returns, because only
                 // their raw handles were passed.
-                GC.KeepAlive(u);
-                GC.KeepAlive(v);
-                GC.KeepAlive(x);
+                GC.KeepAlive(position);
+                GC.KeepAlive(radius);
+                GC.KeepAlive(source);
             }
         }
 
         [Register("streetNamesEnabled", "(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? InvokeStreetNamesEnabled(bool u)
+        public unsafe StreetViewPanoramaOptions? InvokeStreetNamesEnabled(bool enabled)
         {
-            Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[1];
-            p0[0] = new Java.Interop.JniArgumentValue(u);
+            Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[1];
+            args[0] = new Java.Interop.JniArgumentValue(enabled);
             // Sets the street names flag and wraps the options object that Java returns, in the
             // same way as the other boolean setters.
-            return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(_members.InstanceMethods.InvokeAbstractObjectMethod("streetNamesEnabled.(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0).Handle, JniHandleOwnership.TransferLocalRef);
+            return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(_members.InstanceMethods.InvokeAbstractObjectMethod("streetNamesEnabled.(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         [Register("useViewLifecycleInFragment", "(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? InvokeUseViewLifecycleInFragment(bool u)
+        public unsafe StreetViewPanoramaOptions? InvokeUseViewLifecycleInFragment(bool useViewLifecycleInFragment)
         {
-            Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[1];
-            p0[0] = new Java.Interop.JniArgumentValue(u);
+            Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[1];
+            args[0] = new Java.Interop.JniArgumentValue(useViewLifecycleInFragment);
             // Sets the view lifecycle flag that the UseViewLifecycleInFragment getter reads back.
-            return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(_members.InstanceMethods.InvokeAbstractObjectMethod("useViewLifecycleInFragment.(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0).Handle, JniHandleOwnership.TransferLocalRef);
+            return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(_members.InstanceMethods.InvokeAbstractObjectMethod("useViewLifecycleInFragment.(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         [Register("userNavigationEnabled", "(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? InvokeUserNavigationEnabled(bool u)
+        public unsafe StreetViewPanoramaOptions? InvokeUserNavigationEnabled(bool enabled)
         {
-            Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[1];
-            p0[0] = new Java.Interop.JniArgumentValue(u);
+            Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[1];
+            args[0] = new Java.Interop.JniArgumentValue(enabled);
             // Sets the user navigation flag and returns the wrapped options object, so it can be
             // chained with the other setters.
-            return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(_members.InstanceMethods.InvokeAbstractObjectMethod("userNavigationEnabled.(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0).Handle, JniHandleOwnership.TransferLocalRef);
+            return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(_members.InstanceMethods.InvokeAbstractObjectMethod("userNavigationEnabled.(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         [Register("writeToParcel", "(Landroid/os/Parcel;I)V", "")]
-        public override unsafe void WriteToParcel(Android.OS.Parcel? u, Android.OS.ParcelableWriteFlags v)
+        public override unsafe void WriteToParcel(Android.OS.Parcel? parcel, Android.OS.ParcelableWriteFlags flags)
         {
             try
             {
-                Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[2];
-                p0[0] = new Java.Interop.JniArgumentValue((u == null) ? IntPtr.Zero : ((Java.Lang.Object)u).Handle);
-                p0[1] = new Java.Interop.JniArgumentValue((int)v);
-                // Writes this options object into parcel u on the Java side. A null u is passed
+                Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[2];
+                args[0] = new Java.Interop.JniArgumentValue((parcel == null) ? IntPtr.Zero : parcel.Handle);
+                args[1] = new Java.Interop.JniArgumentValue((int)flags);
+                // Writes this options object into the parcel on the Java side. A null parcel is passed
                 // through as a null reference.
-                _members.InstanceMethods.InvokeAbstractVoidMethod("writeToParcel.(Landroid/os/Parcel;I)V", this, p0);
+                _members.InstanceMethods.InvokeAbstractVoidMethod("writeToParcel.(Landroid/os/Parcel;I)V", this, args);
             }
             finally
             {
                 // Keeps the parcel wrapper alive until writeToParcel returns, because Java
                 // received only its handle.
-                GC.KeepAlive(u);
+                GC.KeepAlive(parcel);
             }
         }
 
         [Register("zoomGesturesEnabled", "(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", "")]
-        public unsafe StreetViewPanoramaOptions? InvokeZoomGesturesEnabled(bool u)
+        public unsafe StreetViewPanoramaOptions? InvokeZoomGesturesEnabled(bool enabled)
         {
-            Java.Interop.JniArgumentValue* p0 = stackalloc Java.Interop.JniArgumentValue[1];
-            p0[0] = new Java.Interop.JniArgumentValue(u);
+            Java.Interop.JniArgumentValue* args = stackalloc Java.Interop.JniArgumentValue[1];
+            args[0] = new Java.Interop.JniArgumentValue(enabled);
             // Sets the zoom gesture flag. Like the other setters, it returns null if Java returns
             // a null reference.
-            return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(_members.InstanceMethods.InvokeAbstractObjectMethod("zoomGesturesEnabled.(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, p0).Handle, JniHandleOwnership.TransferLocalRef);
+            return Java.Lang.Object.GetObject<Android.Gms.Maps.StreetViewPanoramaOptions>(_members.InstanceMethods.InvokeAbstractObjectMethod("zoomGesturesEnabled.(Z)Lcom/google/android/gms/maps/StreetViewPanoramaOptions;", this, args).Handle, JniHandleOwnership.TransferLocalRef);
         }
     }
 }
