@@ -76,7 +76,7 @@ namespace Android.Gms.Maps
 		static Delegate GetOnStreetViewPanoramaReady_Lcom_google_android_gms_maps_StreetViewPanorama_Handler()
 		{
 			if (cb_onStreetViewPanoramaReady_Lcom_google_android_gms_maps_StreetViewPanorama_ == null)
-				cb_onStreetViewPanoramaReady_Lcom_google_android_gms_maps_StreetViewPanorama_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPL_V(n_OnStreetViewPanoramaReady_Lcom_google_android_gms_maps_StreetViewPanorama_));
+				cb_onStreetViewPanoramaReady_Lcom_google_android_gms_maps_StreetViewPanorama_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPL_V(n_OnStreetViewPanoramaReady_Lcom_google_android_gms_maps_StreetViewPanorama_));
 			return cb_onStreetViewPanoramaReady_Lcom_google_android_gms_maps_StreetViewPanorama_;
 		}
 

@@ -326,7 +326,7 @@ namespace Android.Gms.Maps
 		static Delegate GetGetLocationHandler()
 		{
 			if (cb_getLocation == null)
-				cb_getLocation = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PP_L(n_GetLocation));
+				cb_getLocation = JNINativeWrapper.CreateDelegate(new _JniMarshal_PP_L(n_GetLocation));
 			return cb_getLocation;
 		}
 
@@ -370,7 +370,7 @@ namespace Android.Gms.Maps
 		static Delegate GetIsPanningGesturesEnabledHandler()
 		{
 			if (cb_isPanningGesturesEnabled == null)
-				cb_isPanningGesturesEnabled = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PP_Z(n_IsPanningGesturesEnabled));
+				cb_isPanningGesturesEnabled = JNINativeWrapper.CreateDelegate(new _JniMarshal_PP_Z(n_IsPanningGesturesEnabled));
 			return cb_isPanningGesturesEnabled;
 		}
 
@@ -394,7 +394,7 @@ namespace Android.Gms.Maps
 		static Delegate GetSetPanningGesturesEnabled_ZHandler()
 		{
 			if (cb_setPanningGesturesEnabled_Z == null)
-				cb_setPanningGesturesEnabled_Z = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPZ_V(n_SetPanningGesturesEnabled_Z));
+				cb_setPanningGesturesEnabled_Z = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPZ_V(n_SetPanningGesturesEnabled_Z));
 			return cb_setPanningGesturesEnabled_Z;
 		}
 
@@ -444,7 +444,7 @@ namespace Android.Gms.Maps
 		static Delegate GetGetPanoramaCameraHandler()
 		{
 			if (cb_getPanoramaCamera == null)
-				cb_getPanoramaCamera = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PP_L(n_GetPanoramaCamera));
+				cb_getPanoramaCamera = JNINativeWrapper.CreateDelegate(new _JniMarshal_PP_L(n_GetPanoramaCamera));
 			return cb_getPanoramaCamera;
 		}
 
@@ -482,7 +482,7 @@ namespace Android.Gms.Maps
 		static Delegate GetIsStreetNamesEnabledHandler()
 		{
 			if (cb_isStreetNamesEnabled == null)
-				cb_isStreetNamesEnabled = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PP_Z(n_IsStreetNamesEnabled));
+				cb_isStreetNamesEnabled = JNINativeWrapper.CreateDelegate(new _JniMarshal_PP_Z(n_IsStreetNamesEnabled));
 			return cb_isStreetNamesEnabled;
 		}
 
@@ -501,7 +501,7 @@ namespace Android.Gms.Maps
 		static Delegate GetSetStreetNamesEnabled_ZHandler()
 		{
 			if (cb_setStreetNamesEnabled_Z == null)
-				cb_setStreetNamesEnabled_Z = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPZ_V(n_SetStreetNamesEnabled_Z));
+				cb_setStreetNamesEnabled_Z = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPZ_V(n_SetStreetNamesEnabled_Z));
 			return cb_setStreetNamesEnabled_Z;
 		}
 
@@ -543,7 +543,7 @@ namespace Android.Gms.Maps
 		static Delegate GetIsUserNavigationEnabledHandler()
 		{
 			if (cb_isUserNavigationEnabled == null)
-				cb_isUserNavigationEnabled = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PP_Z(n_IsUserNavigationEnabled));
+				cb_isUserNavigationEnabled = JNINativeWrapper.CreateDelegate(new _JniMarshal_PP_Z(n_IsUserNavigationEnabled));
 			return cb_isUserNavigationEnabled;
 		}
 
@@ -558,7 +558,7 @@ namespace Android.Gms.Maps
 		static Delegate GetSetUserNavigationEnabled_ZHandler()
 		{
 			if (cb_setUserNavigationEnabled_Z == null)
-				cb_setUserNavigationEnabled_Z = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPZ_V(n_SetUserNavigationEnabled_Z));
+				cb_setUserNavigationEnabled_Z = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPZ_V(n_SetUserNavigationEnabled_Z));
 			return cb_setUserNavigationEnabled_Z;
 		}
 
@@ -602,7 +602,7 @@ namespace Android.Gms.Maps
 		static Delegate GetIsZoomGesturesEnabledHandler()
 		{
 			if (cb_isZoomGesturesEnabled == null)
-				cb_isZoomGesturesEnabled = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PP_Z(n_IsZoomGesturesEnabled));
+				cb_isZoomGesturesEnabled = JNINativeWrapper.CreateDelegate(new _JniMarshal_PP_Z(n_IsZoomGesturesEnabled));
 			return cb_isZoomGesturesEnabled;
 		}
 
@@ -617,7 +617,7 @@ namespace Android.Gms.Maps
 		static Delegate GetSetZoomGesturesEnabled_ZHandler()
 		{
 			if (cb_setZoomGesturesEnabled_Z == null)
-				cb_setZoomGesturesEnabled_Z = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPZ_V(n_SetZoomGesturesEnabled_Z));
+				cb_setZoomGesturesEnabled_Z = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPZ_V(n_SetZoomGesturesEnabled_Z));
 			return cb_setZoomGesturesEnabled_Z;
 		}
 
@@ -664,7 +664,7 @@ namespace Android.Gms.Maps
 		static Delegate GetAnimateTo_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_JHandler()
 		{
 			if (cb_animateTo_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_J == null)
-				cb_animateTo_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_J = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPLJ_V(n_AnimateTo_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_J));
+				cb_animateTo_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_J = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPLJ_V(n_AnimateTo_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_J));
 			return cb_animateTo_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_J;
 		}
 
@@ -714,7 +714,7 @@ namespace Android.Gms.Maps
 		static Delegate GetOrientationToPoint_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_Handler()
 		{
 			if (cb_orientationToPoint_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_ == null)
-				cb_orientationToPoint_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPL_L(n_OrientationToPoint_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_));
+				cb_orientationToPoint_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPL_L(n_OrientationToPoint_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_));
 			return cb_orientationToPoint_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_;
 		}
 
@@ -763,7 +763,7 @@ namespace Android.Gms.Maps
 		static Delegate GetPointToOrientation_Landroid_graphics_Point_Handler()
 		{
 			if (cb_pointToOrientation_Landroid_graphics_Point_ == null)
-				cb_pointToOrientation_Landroid_graphics_Point_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPL_L(n_PointToOrientation_Landroid_graphics_Point_));
+				cb_pointToOrientation_Landroid_graphics_Point_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPL_L(n_PointToOrientation_Landroid_graphics_Point_));
 			return cb_pointToOrientation_Landroid_graphics_Point_;
 		}
 
@@ -897,7 +897,7 @@ namespace Android.Gms.Maps
 		static Delegate GetSetPosition_Lcom_google_android_gms_maps_model_LatLng_Handler()
 		{
 			if (cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_ == null)
-				cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPL_V(n_SetPosition_Lcom_google_android_gms_maps_model_LatLng_));
+				cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPL_V(n_SetPosition_Lcom_google_android_gms_maps_model_LatLng_));
 			return cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_;
 		}
 
@@ -948,7 +948,7 @@ namespace Android.Gms.Maps
 		static Delegate GetSetPosition_Lcom_google_android_gms_maps_model_LatLng_Lcom_google_android_gms_maps_model_StreetViewSource_Handler()
 		{
 			if (cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_Lcom_google_android_gms_maps_model_StreetViewSource_ == null)
-				cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_Lcom_google_android_gms_maps_model_StreetViewSource_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPLL_V(n_SetPosition_Lcom_google_android_gms_maps_model_LatLng_Lcom_google_android_gms_maps_model_StreetViewSource_));
+				cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_Lcom_google_android_gms_maps_model_StreetViewSource_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPLL_V(n_SetPosition_Lcom_google_android_gms_maps_model_LatLng_Lcom_google_android_gms_maps_model_StreetViewSource_));
 			return cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_Lcom_google_android_gms_maps_model_StreetViewSource_;
 		}
 
@@ -1003,7 +1003,7 @@ namespace Android.Gms.Maps
 		static Delegate GetSetPosition_Lcom_google_android_gms_maps_model_LatLng_IHandler()
 		{
 			if (cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_I == null)
-				cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_I = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPLI_V(n_SetPosition_Lcom_google_android_gms_maps_model_LatLng_I));
+				cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_I = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPLI_V(n_SetPosition_Lcom_google_android_gms_maps_model_LatLng_I));
 			return cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_I;
 		}
 
@@ -1054,7 +1054,7 @@ namespace Android.Gms.Maps
 		static Delegate GetSetPosition_Lcom_google_android_gms_maps_model_LatLng_ILcom_google_android_gms_maps_model_StreetViewSource_Handler()
 		{
 			if (cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_ILcom_google_android_gms_maps_model_StreetViewSource_ == null)
-				cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_ILcom_google_android_gms_maps_model_StreetViewSource_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPLIL_V(n_SetPosition_Lcom_google_android_gms_maps_model_LatLng_ILcom_google_android_gms_maps_model_StreetViewSource_));
+				cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_ILcom_google_android_gms_maps_model_StreetViewSource_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPLIL_V(n_SetPosition_Lcom_google_android_gms_maps_model_LatLng_ILcom_google_android_gms_maps_model_StreetViewSource_));
 			return cb_setPosition_Lcom_google_android_gms_maps_model_LatLng_ILcom_google_android_gms_maps_model_StreetViewSource_;
 		}
 
@@ -1109,7 +1109,7 @@ namespace Android.Gms.Maps
 		static Delegate GetSetPosition_Ljava_lang_String_Handler()
 		{
 			if (cb_setPosition_Ljava_lang_String_ == null)
-				cb_setPosition_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPL_V(n_SetPosition_Ljava_lang_String_));
+				cb_setPosition_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPL_V(n_SetPosition_Ljava_lang_String_));
 			return cb_setPosition_Ljava_lang_String_;
 		}
 
@@ -1278,7 +1278,7 @@ namespace Android.Gms.Maps
 			static Delegate GetOnStreetViewPanoramaCameraChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_Handler()
 			{
 				if (cb_onStreetViewPanoramaCameraChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_ == null)
-					cb_onStreetViewPanoramaCameraChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPL_V(n_OnStreetViewPanoramaCameraChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_));
+					cb_onStreetViewPanoramaCameraChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPL_V(n_OnStreetViewPanoramaCameraChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_));
 				return cb_onStreetViewPanoramaCameraChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaCamera_;
 			}
 
@@ -1471,7 +1471,7 @@ namespace Android.Gms.Maps
 			static Delegate GetOnStreetViewPanoramaChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaLocation_Handler()
 			{
 				if (cb_onStreetViewPanoramaChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaLocation_ == null)
-					cb_onStreetViewPanoramaChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaLocation_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPL_V(n_OnStreetViewPanoramaChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaLocation_));
+					cb_onStreetViewPanoramaChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaLocation_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPL_V(n_OnStreetViewPanoramaChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaLocation_));
 				return cb_onStreetViewPanoramaChange_Lcom_google_android_gms_maps_model_StreetViewPanoramaLocation_;
 			}
 
@@ -1619,7 +1619,7 @@ namespace Android.Gms.Maps
 			static Delegate GetOnStreetViewPanoramaClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_Handler()
 			{
 				if (cb_onStreetViewPanoramaClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_ == null)
-					cb_onStreetViewPanoramaClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPL_V(n_OnStreetViewPanoramaClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_));
+					cb_onStreetViewPanoramaClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPL_V(n_OnStreetViewPanoramaClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_));
 				return cb_onStreetViewPanoramaClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_;
 			}
 
@@ -1766,7 +1766,7 @@ namespace Android.Gms.Maps
 			static Delegate GetOnStreetViewPanoramaLongClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_Handler()
 			{
 				if (cb_onStreetViewPanoramaLongClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_ == null)
-					cb_onStreetViewPanoramaLongClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_ = JNINativeWrapper.CreateDelegate((Delegate)new _JniMarshal_PPL_V(n_OnStreetViewPanoramaLongClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_));
+					cb_onStreetViewPanoramaLongClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPL_V(n_OnStreetViewPanoramaLongClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_));
 				return cb_onStreetViewPanoramaLongClick_Lcom_google_android_gms_maps_model_StreetViewPanoramaOrientation_;
 			}
 

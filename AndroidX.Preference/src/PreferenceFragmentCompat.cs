@@ -98,7 +98,7 @@ namespace AndroidX.Preference {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				// A null bundle is passed to Java as a null reference.
-				__args [0] = new JniArgumentValue ((savedInstanceState == null) ? IntPtr.Zero : ((global::Java.Lang.Object) savedInstanceState).Handle);
+				__args [0] = new JniArgumentValue ((savedInstanceState == null) ? IntPtr.Zero : savedInstanceState.Handle);
 				__args [1] = new JniArgumentValue (native_rootKey);
 				// Uses virtual dispatch, so the Java object's own override runs.
 				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
