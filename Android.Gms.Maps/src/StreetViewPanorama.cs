@@ -43,7 +43,7 @@ namespace Android.Gms.Maps
 	/// Allows the display of interactive panoramic imagery from the Google Maps API.
 	/// </summary>
 	/// <remarks>
-	/// To use this class it is easier to create a <see cref="Fragment"/> using <see cref="com.google.android.gms.maps.streetview.StreetViewPanoramaFragment"/>.
+	/// To use this class it is easier to create a <see cref="Fragment"/> using <see cref="StreetViewPanoramaFragment"/>.
 	/// </remarks>
 	[Register("com/google/android/gms/maps/StreetViewPanorama", DoNotGenerateAcw = true)]
 	public class StreetViewPanorama : global::Java.Lang.Object
@@ -252,7 +252,8 @@ namespace Android.Gms.Maps
 		IOnStreetViewPanoramaClickListenerImplementor __CreateIOnStreetViewPanoramaClickListenerImplementor()
 		{
 			return new IOnStreetViewPanoramaClickListenerImplementor(this);
-		}/// <summary>Event Args for the Street View Panorama Long Click event</summary>
+		}
+		/// <summary>Event Args for the Street View Panorama Long Click event</summary>
 		public class StreetViewPanoramaLongClickEventArgs : EventArgs
 		{
 			StreetViewPanoramaOrientation orientation;
